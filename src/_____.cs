@@ -21,6 +21,9 @@ namespace ZenviNo
         [NonSerialized] 
         HImage image = new HImage();
         internal bool AutoCamer = true;
+        public ImageSourceMode imageSourceMode = ImageSourceMode.相机;
+        [NonSerialized]
+        public AcqDevice m_AcqDevice;
         [NonSerialized]
         private Cthread unitCell;
        
