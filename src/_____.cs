@@ -426,7 +426,7 @@ namespace ZenviNo
                         // their old values.
                         camerbased.currentImageIndex = 0;
                         camerbased.currentImageName = System.IO.Path.GetFileName(camerbased.L_imageFiles[0]);
-                        UI_CamerBase.Instance.tbx_imageDirectoryPath.Text = camerbased.currentImageName;
+                        UI_CamerBase.Instance.lbl_imageName.Text = camerbased.currentImageName;
                         UI_CamerBase.Instance.hWindow_Final1.HobjectToHimage(image);
                         H_image = image;
                         UI_CamerBase.Instance.GetHashCode();

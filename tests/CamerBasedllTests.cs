@@ -7,9 +7,6 @@ using Xunit;
 
 namespace ZenviNo.Tests
 {
-    /// <summary>
-    /// 采集图像 run through its Cthread, on the engine that the program builds at its start.
-    /// </summary>
     public class CamerBasedllTests : IDisposable
     {
         private readonly string m_Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
@@ -92,6 +89,24 @@ namespace ZenviNo.Tests
                 Assert.Equal(name, m_Step.currentImageName);
                 AssertSize(int.Parse(name.Substring(0, 1)), 4);
             }
+        }
+
+        [Fact]
+        public void EditorStepsThroughTheFolderBothWaysAndWraps()
+        {
+            UseFolderOfThree();
+            Assert.True(m_Cthread.Run());
+            Operatetool operatetool = UI_CamerBase.Instance.m_Operatetool;
+            Action<Action<CamerBasedll>, int> move = (part, index) =>
+            {
+                part(m_Step);
+                Assert.Equal(index, m_Step.currentImageIndex);
+                Assert.Equal(Path.GetFileName(m_Step.L_imageFiles[index]), UI_CamerBase.Instance.lbl_imageName.Text);
+                Assert.Equal("3张", UI_CamerBase.Instance.lbl_imageNum.Text);
+            };
+            move(operatetool.nextpart, 2);
+            move(operatetool.nextpart, 0);
+            move(operatetool.lastpart, 2);
         }
 
         [Fact]
