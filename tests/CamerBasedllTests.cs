@@ -3,6 +3,8 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ZenviNo.Tests
@@ -95,7 +97,6 @@ namespace ZenviNo.Tests
         public void EditorStepsThroughTheFolderBothWaysAndWraps()
         {
             UseFolderOfThree();
-            Assert.True(m_Cthread.Run());
             Operatetool operatetool = UI_CamerBase.Instance.m_Operatetool;
             Action<Action<CamerBasedll>, int> move = (part, index) =>
             {
@@ -104,9 +105,14 @@ namespace ZenviNo.Tests
                 Assert.Equal(Path.GetFileName(m_Step.L_imageFiles[index]), UI_CamerBase.Instance.lbl_imageName.Text);
                 Assert.Equal("3张", UI_CamerBase.Instance.lbl_imageNum.Text);
             };
-            move(operatetool.nextpart, 2);
-            move(operatetool.nextpart, 0);
+            // The folder dialog opens on the step's folder; the timer answers it with OK.
+            Timer timer = new Timer { Interval = 200, Enabled = true };
+            timer.Tick += (s, e) => { foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) form.DialogResult = DialogResult.OK; };
+            move(operatetool.SelectImageDirectory, 0);
+            timer.Dispose();
+            Assert.Equal(m_Dir, UI_CamerBase.Instance.tbx_imageDirectoryPath.Text);
             move(operatetool.lastpart, 2);
+            move(operatetool.nextpart, 0);
         }
 
         [Fact]
