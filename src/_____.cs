@@ -429,7 +429,6 @@ namespace ZenviNo
                         UI_CamerBase.Instance.lbl_imageName.Text = camerbased.currentImageName;
                         UI_CamerBase.Instance.hWindow_Final1.HobjectToHimage(image);
                         H_image = image;
-                        UI_CamerBase.Instance.GetHashCode();
                     }
                     UI_CamerBase.Instance.lbl_imageNum.Text = camerbased.L_imageFiles.Count + "张";
                 }
