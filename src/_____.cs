@@ -381,21 +381,21 @@ namespace ZenviNo
         {
             try
             {
-                FolderBrowserDialog openFileDialog1 = new FolderBrowserDialog();
+                FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog();
                 // The previous folder is preselected only if it still exists.
                 if (System.IO.Directory.Exists(camerbased.imageDirectoryPath))
-                    openFileDialog1.SelectedPath = camerbased.imageDirectoryPath;
-                openFileDialog1.Description = "请选择图像文件夹路径";
-                if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                    folderBrowserDialog1.SelectedPath = camerbased.imageDirectoryPath;
+                folderBrowserDialog1.Description = "请选择图像文件夹路径";
+                if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    camerbased.imageDirectoryPath = openFileDialog1.SelectedPath;
-                    UI_CamerBase.Instance.tbx_imageDirectoryPath.Text = openFileDialog1.SelectedPath;
+                    camerbased.imageDirectoryPath = folderBrowserDialog1.SelectedPath;
+                    UI_CamerBase.Instance.tbx_imageDirectoryPath.Text = folderBrowserDialog1.SelectedPath;
 
                     if (camerbased.L_imageFiles != null)
                         camerbased.L_imageFiles.Clear();
                     else
                         camerbased.L_imageFiles = new List<string>();
-                    string[] ImagesPathArray = System.IO.Directory.GetFiles(openFileDialog1.SelectedPath);
+                    string[] ImagesPathArray = System.IO.Directory.GetFiles(folderBrowserDialog1.SelectedPath);
                     for (int i = 0; i < ImagesPathArray.Length; i++)
                     {
                         System.IO.FileInfo probe = new System.IO.FileInfo(ImagesPathArray[i]);
