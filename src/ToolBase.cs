@@ -117,7 +117,7 @@ namespace ZenviNo
         /// <summary>
         /// 找到包含本工具的流程
         /// </summary>
-        public Cthread GetJoeName()
+        public Cthread GetCthread()
         {
             return Project.Instance.curEngine.m_CthreadList.FirstOrDefault(c => c.m_ToolList.Contains(this));
         }

@@ -239,7 +239,7 @@ namespace ZenviNo
                             currentImageName = System.IO.Path.GetFileName(L_imageFiles[currentImageIndex]);
                             break;
                     }
-                    unitCell = GetJoeName();
+                    unitCell = GetCthread();
 
                     if (ResultsList == null)
                         ResultsList = new List<CommonResult>();
